@@ -53,8 +53,8 @@ namespace Project2
         private ModifyMain MainModifier;
         private EditForm EditFormRef;
         /// <summary>
-        /// Document element of the loaded file. It stays null until a file is opened, so Add,
-        /// Delete and Edit need a file loaded first.
+        /// Document element of the loaded file. It stays null until a file is opened, so Add and
+        /// Edit need a file loaded first.
         /// </summary>
         private System.Xml.XmlNode Requirement;
 
@@ -101,7 +101,8 @@ namespace Project2
             // ReadXmlData returns the document even when Load fails, and DocumentElement is then
             // null.
             Requirement = MainModifier.ReadXmlData(FileName).DocumentElement;
-            MainModifier.ModifyList(Requirement);
+            if (Requirement != null)
+                MainModifier.ModifyList(Requirement);
         }
 
         private string GetFileName()

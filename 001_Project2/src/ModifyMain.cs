@@ -137,9 +137,8 @@ namespace Project2
 
         public void DeleteReq(XmlNode Requirement)
         {
-            // Requirements is only set by ModifyList, so calling this before any file is loaded
-            // throws.
-            if (Requirements.Count > 0)
+            // Requirement is null until a file is loaded, and then this does nothing.
+            if (Requirement != null && Requirements.Count > 0)
             {
                 if (Requirement.ChildNodes.Count > 0)
                 {
@@ -176,8 +175,14 @@ namespace Project2
 
             NewElement = XmlLoadedDoc.CreateElement("RequirementNumber");
             XmlAttribute MyAttribute = NewElement.SetAttributeNode("num", null);
-            // RequirementNum is never changed from 5, so every added requirement gets num 5 and
-            // can collide with an existing one.
+            // The new number is one past the highest number in the document, and 5 at the least.
+            foreach (XmlNode Child in AddedRequirement)
+                foreach (XmlAttribute i in Child.Attributes)
+                {
+                    int Number;
+                    if (int.TryParse(i.Value, out Number) && Number >= RequirementNum)
+                        RequirementNum = Number + 1;
+                }
             MyAttribute.Value = RequirementNum.ToString();
 
             Requirement.AppendChild(NewElement);
