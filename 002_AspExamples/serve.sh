@@ -4,10 +4,11 @@
 # Ctrl-C, or TERM to this script, stops both.
 here=$(cd "$(dirname "$0")" && pwd)
 port=${1:-8080}
+fcgi_port=$((port + 1))
 run=$(mktemp -d)
 mkdir -p "$here/src/ExUpLoads"
-sed -e "s|@ROOT@|$here/src|; s|@PORT@|$port|; s|@FCGI@|$((port + 1))|" "$here/nginx.conf" > "$run/nginx.conf"
-fastcgi-mono-server4 /applications=/:"$here/src" /socket=tcp:127.0.0.1:$((port + 1)) &
+sed -e "s|@ROOT@|$here/src|; s|@PORT@|$port|; s|@FCGI@|$fcgi_port|" "$here/nginx.conf" > "$run/nginx.conf"
+fastcgi-mono-server4 /applications=/:"$here/src" /socket=tcp:127.0.0.1:$fcgi_port &
 fcgi=$!
 nginx -e stderr -p "$run" -c "$run/nginx.conf" &
 web=$!
