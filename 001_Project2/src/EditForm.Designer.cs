@@ -39,6 +39,7 @@ namespace Project2
 			// 
 			this.ReqNumTBox.Location = new System.Drawing.Point(112, 8);
 			this.ReqNumTBox.Name = "ReqNumTBox";
+			this.ReqNumTBox.ReadOnly = true;
 			this.ReqNumTBox.Size = new System.Drawing.Size(272, 20);
 			this.ReqNumTBox.TabIndex = 1;
 			this.ReqNumTBox.Text = "";

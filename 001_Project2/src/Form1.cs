@@ -53,8 +53,8 @@ namespace Project2
         private ModifyMain MainModifier;
         private EditForm EditFormRef;
         /// <summary>
-        /// Document element of the loaded file. It stays null until a file is opened, so Add and
-        /// Edit need a file loaded first.
+        /// Document element of the loaded file. It stays null until a file loads, so Add and Edit
+        /// need a file loaded first.
         /// </summary>
         private System.Xml.XmlNode Requirement;
 
@@ -99,10 +99,13 @@ namespace Project2
             if (FileName == null)
                 return;
             // ReadXmlData returns the document even when Load fails, and DocumentElement is then
-            // null.
-            Requirement = MainModifier.ReadXmlData(FileName).DocumentElement;
-            if (Requirement != null)
+            // null, so a file that fails to load leaves the one loaded before it in place.
+            System.Xml.XmlNode Loaded = MainModifier.ReadXmlData(FileName).DocumentElement;
+            if (Loaded != null)
+            {
+                Requirement = Loaded;
                 MainModifier.ModifyList(Requirement);
+            }
         }
 
         private string GetFileName()
@@ -131,16 +134,18 @@ namespace Project2
             // Subitem indexes 0 to 6 match the column order built by ModifyList: the number
             // attribute, then the six child elements in document order.
             if (ReqList.SelectedItems.Count > 0)
+            {
                 EditFormRef.SetRequirementsData(ReqList.SelectedItems[0].SubItems[0].Text, ReqList.SelectedItems[0].SubItems[1].Text,
                         ReqList.SelectedItems[0].SubItems[2].Text, ReqList.SelectedItems[0].SubItems[3].Text, ReqList.SelectedItems[0].SubItems[4].Text,
                         ReqList.SelectedItems[0].SubItems[5].Text, ReqList.SelectedItems[0].SubItems[6].Text);
-            EditFormRef.Update();
-            EditFormRef.Show();
+                EditFormRef.Update();
+                EditFormRef.Show();
+            }
         }
 
         /// <summary>
-        /// Called by the edit window after it hides itself. The number in the window is not used to
-        /// find the node; EditDom matches against the list row that is selected at that moment.
+        /// Called by the edit window after it hides itself. EditDom finds the node by the number in
+        /// the window, so the list selection may change while the window is open.
         /// </summary>
         public void EditRequirement()
         {

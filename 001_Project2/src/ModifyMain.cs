@@ -90,22 +90,24 @@ namespace Project2
 
         public XmlDocument ReadXmlData(string XmlDocPath)
         {
-            XmlLoadedDoc = new XmlDocument();
+            XmlDocument LoadedDoc = new XmlDocument();
             // With no resolver, external DTDs and entities are not fetched while loading.
-            XmlLoadedDoc.XmlResolver = null;
+            LoadedDoc.XmlResolver = null;
             try
             {
-                XmlLoadedDoc.Load(XmlDocPath);
+                LoadedDoc.Load(XmlDocPath);
+                // Only a file that loads replaces the document that AddReq creates elements in.
+                XmlLoadedDoc = LoadedDoc;
             }
             catch (Exception s)
             {
                 MessageBox.Show(s.Message);
             }
-            return XmlLoadedDoc;
+            return LoadedDoc;
         }
 
         /// <summary>
-        /// Finds every requirement whose attribute value equals the selected row's number and
+        /// Finds every requirement whose attribute value equals the number in ArgEditFields and
         /// overwrites children 0, 1, 3, 4 and 5 by position. Child 2, the creation date, is never
         /// changed.
         /// </summary>
@@ -122,7 +124,7 @@ namespace Project2
             {
                 RequirementNumberCollection = OverAllList[Counter].Attributes;
                 foreach (XmlAttribute i in RequirementNumberCollection)
-                    if (ReqList.SelectedItems[0].SubItems[0].Text == i.Value.ToString())
+                    if (ArgEditFields.RequirementsNumberStr == i.Value.ToString())
                     {
                         RequirementList = OverAllList[Counter].ChildNodes;
                         RequirementList[0].InnerText = ArgEditFields.TypeStr;
@@ -137,8 +139,9 @@ namespace Project2
 
         public void DeleteReq(XmlNode Requirement)
         {
-            // Requirement is null until a file is loaded, and then this does nothing.
-            if (Requirement != null && Requirements.Count > 0)
+            // Requirement is null until a file is loaded. This does nothing then, or when no row is
+            // selected.
+            if (Requirement != null && Requirements.Count > 0 && ReqList.SelectedItems.Count > 0)
             {
                 if (Requirement.ChildNodes.Count > 0)
                 {

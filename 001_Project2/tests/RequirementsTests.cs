@@ -62,14 +62,13 @@ namespace Project2.Tests
             MainModifier.AddReq(Requirement, new EditFields("", "A", "Second", "", "", "", ""));
             Assert.Equal(5, Numbers().Distinct().Count());
 
-            ReqList.Items[3].Selected = true;
-            MainModifier.EditDom(Requirement, new EditFields("", "B", "Edited", "", "", "", ""), new EditForm(null));
+            MainModifier.EditDom(Requirement, new EditFields(Numbers()[3], "B", "Edited", "", "", "", ""), new EditForm(null));
             Assert.Equal("Edited", Row(3)[2]);
             Assert.Equal("Second", Row(4)[2]);
         }
 
         [Fact]
-        public void EditChangesOnlyTheSelectedRequirement()
+        public void EditChangesOnlyTheRequirementInTheEditWindow()
         {
             EditForm Edit = new EditForm(null);
             Edit.SetRequirementsData("2", "Type", "Title", "Created", "Modified", "Someone", "Text");
@@ -79,13 +78,19 @@ namespace Project2.Tests
                     Fields.ModifiedDate, Fields.ResponsibleIndividual, Fields.Requirement });
             string[] First = Row(0), Last = Row(2);
 
-            ReqList.Items[1].Selected = true;
+            // The list selection may move to another row, or be cleared, while the window is open.
+            ReqList.Items[0].Selected = true;
             MainModifier.EditDom(Requirement, Fields, Edit);
 
             Assert.Equal(new[] { "2", "Type", "Title", "2026-01-06", "Modified", "Someone", "Text" }, Row(1));
             Assert.Equal("Title", Requirement.ChildNodes[1]["Title"].InnerText);
             Assert.Equal(First, Row(0));
             Assert.Equal(Last, Row(2));
+
+            Assert.Empty(ReqList.SelectedItems);
+            Fields.TitleStr = "Again";
+            MainModifier.EditDom(Requirement, Fields, Edit);
+            Assert.Equal("Again", Row(1)[2]);
         }
 
         [Fact]
@@ -99,9 +104,34 @@ namespace Project2.Tests
         }
 
         [Fact]
-        public void DeleteBeforeLoadDoesNothing()
+        public void DeleteBeforeLoadOrWithNoRowSelectedDoesNothing()
         {
             new ModifyMain(new ListView()).DeleteReq(null);
+
+            MainModifier.DeleteReq(Requirement);
+            Assert.Equal(new[] { "1", "2", "3" }, Numbers());
+        }
+
+        [Fact]
+        public void FailedLoadLeavesTheLoadedDocumentToAddTo()
+        {
+            string Bad = Path.GetTempFileName();
+            File.WriteAllText(Bad, "<Requirements>");
+            // Closes the message box that reports the error.
+            EventHandler CloseMessage = (s, e) => { foreach (Form Open in Application.OpenForms.Cast<Form>().ToArray()) Open.Close(); };
+            Application.Idle += CloseMessage;
+            try
+            {
+                Assert.Null(MainModifier.ReadXmlData(Bad).DocumentElement);
+            }
+            finally
+            {
+                Application.Idle -= CloseMessage;
+                File.Delete(Bad);
+            }
+
+            MainModifier.AddReq(Requirement, new EditFields("", "A", "Added", "", "", "", ""));
+            Assert.Equal("Added", Row(3)[2]);
         }
 
         [Fact]

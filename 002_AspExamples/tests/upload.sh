@@ -1,6 +1,7 @@
 #!/usr/bin/env bash
 # Serves the upload page with serve.sh on a free loopback port and posts its form as a browser does:
-# open, upload a file, list the folder, upload with no file chosen.
+# open, upload a file (which the server then refuses to hand out), list the folder, upload with no
+# file chosen.
 here=$(cd "$(dirname "$0")/.." && pwd)
 passed=0 failed=0
 check() { if eval "$2"; then passed=$((passed + 1)); else failed=$((failed + 1)); echo "FAILED: $1"; fi; }
@@ -24,6 +25,7 @@ echo "uploaded by $$" > "$work/$name"
 page=$(post -F "upFile=@$work/$name" -F Button1=Upload)
 check "upload: the file lands in ExUpLoads" 'cmp -s "$work/$name" "$here/src/ExUpLoads/$name"'
 check "upload: Label1 shows where" '[[ $(label Label1) == "$here/src/"*"ExUpLoads/$name" ]]'
+check "upload: the stored file is not served" '[[ $(curl -s -o /dev/null -w "%{http_code}" http://127.0.0.1:$port/ExUpLoads/$name) == 403 ]]'
 
 page=$(post -F "upFile=@/dev/null;filename=" -F Button2=List)
 check "list: Label2 names the file" '[[ $(label Label2) == *"&#32;&#32;$name"* ]]'
