@@ -47,7 +47,7 @@ namespace Project2
                 RequirementList = Requirements[Counter].ChildNodes;
                 // A new array is made on each pass, but only the slot for the current index is
                 // used, so the array only gives each row a temporary name.
-                RowEntries = new ListViewItem[checked((uint)Requirements.Count)];
+                RowEntries = new ListViewItem[Requirements.Count];
                 RowEntries[Counter] = new ListViewItem(RequirementNumberString);
                 ReqList.Items.AddRange(new ListViewItem[] { RowEntries[Counter] });
 
